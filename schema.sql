@@ -1,2 +1,2 @@
-create table EmailList(Category, Content, CreatedBy, CreatedTime datetime, Status, "To");
+create table EmailList(Category, Title, Content, CreatedBy, CreatedTime datetime, Status, "To");
 create table SubscribeAD(Email, Status);

@@ -5,7 +5,7 @@ namespace QuasaLia.WADAL.Common
 {
     public class SubscribeAD
     {
-        public const string ConnectionString = "Data Source=|DataDirectory|wa.db";
+        public const string ConnectionString = "Data Source=wa.db";
 
         public DataSet GetList(string strWhere)
         {
@@ -34,8 +34,8 @@ namespace QuasaLia.WADAL.Management
         {
             using (SqliteConnection conn = new SqliteConnection(Common.SubscribeAD.ConnectionString))
             {
-                SqliteCommand cmd = new SqliteCommand("insert into EmailList values(?,?,?,?,?,?)", conn);
-                foreach (object value in new object[] { model.Category, model.Content, model.CreatedBy, model.CreatedTime, model.Status, model.To })
+                SqliteCommand cmd = new SqliteCommand("insert into EmailList values(?,?,?,?,?,?,?)", conn);
+                foreach (object value in new object[] { model.Category, model.Title, model.Content, model.CreatedBy, model.CreatedTime, model.Status, model.To })
                 {
                     cmd.Parameters.Add(new SqliteParameter { Value = value });
                 }

@@ -22,6 +22,7 @@ namespace QuasaLia.WAModel.Management
     public class EmailList
     {
         public string Category { get; set; }
+        public string Title { get; set; }
         public string Content { get; set; }
         public string CreatedBy { get; set; }
         public System.DateTime CreatedTime { get; set; }

@@ -37,6 +37,7 @@ public partial class Page_CreateAD : System.Web.UI.Page
         SubscribeAD ad = new SubscribeAD();
         EmailList initEL = new EmailList();
         initEL.Category = EmailCategory.AD.ToString();
+        initEL.Title = txtADTitle.Text.Trim();
         initEL.Content = txtADContent.Text.Trim();
         initEL.CreatedBy = System.Web.HttpContext.Current.User.Identity.Name;
         initEL.CreatedTime = DateTime.Now;
@@ -48,6 +49,7 @@ public partial class Page_CreateAD : System.Web.UI.Page
         {
             EmailList el = new EmailList();
             el.Category = EmailCategory.AD.ToString();
+            el.Title = txtADTitle.Text.Trim();
             el.Content = txtADContent.Text.Trim();
             el.CreatedBy = System.Web.HttpContext.Current.User.Identity.Name;
             el.CreatedTime = DateTime.Now;
